@@ -562,8 +562,8 @@ public class GameManager : MonoBehaviour {
 
 		BattleGUIEnd.GetComponent<BattleEndGUI> ().showResult ();
 
-		LeanTween.moveY (ChallengeGUIEnd.GetComponent<Image> ().rectTransform, 200, 0.5f).setEase (LeanTweenType.easeSpring);
-		LeanTween.moveY (ChallengeGUIEnd.GetComponent<Image> ().rectTransform, 0, 1f).setEase (LeanTweenType.easeSpring).setDelay (0.5f);
+		LeanTween.moveY (BattleGUIEnd.GetComponent<Image> ().rectTransform, 200, 0.5f).setEase (LeanTweenType.easeSpring);
+		LeanTween.moveY (BattleGUIEnd.GetComponent<Image> ().rectTransform, 0, 1f).setEase (LeanTweenType.easeSpring).setDelay (0.5f);
 		_showGameAds ();
 	}
 

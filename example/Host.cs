@@ -1,0 +1,96 @@
+// The console host: does the engine's part for the game (loads scenes through Scenes, runs frames)
+// and carries out the player's commands, one a line.
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public static class Host {
+	public const float frameTime = 1f / 60;
+
+	public static void start (string scene = "Title") {
+		SceneManager.sceneBuilder = Scenes.build;
+		SceneManager.LoadScene (scene);
+		Engine.Frame (0);
+		Engine.Frame (frameTime);
+	}
+
+	public static void wait (float seconds) {
+		for (float t = 0; t < seconds - frameTime / 2; t += frameTime) {
+			Engine.Frame (frameTime);
+		}
+	}
+
+	/// <summary>Carries out one command and returns what it shows; a command it cannot carry out says so.</summary>
+	public static string execute (string line) {
+		string[] words = line.Split (' ', StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0) {
+			return "";
+		}
+		switch (words[0]) {
+		case "wait":
+			wait (float.Parse (words[1], CultureInfo.InvariantCulture));
+			return "";
+		case "key":
+			Input.PressKey (Enum.Parse<KeyCode> (words[1], true));
+			Engine.Frame (frameTime);
+			return "";
+		case "click":
+			return click (words[1], words[2], words.Length > 3 ? words[3] : null);
+		case "show":
+			return show ();
+		}
+		return "Unknown command: " + words[0];
+	}
+
+	/// <summary>Calls a public method of the named object or of one of its components, as a button wired
+	/// in the editor would; an active object is preferred to a hidden one of the same name.</summary>
+	static string click (string objectName, string methodName, string arg) {
+		GameObject go = Engine.objects.OrderBy (o => o.activeInHierarchy ? 0 : 1).FirstOrDefault (o => o.name == objectName);
+		if (go == null) {
+			return "No object named " + objectName;
+		}
+		foreach (object target in new object[] { go }.Concat (go.GetComponents ())) {
+			MethodInfo m = target.GetType ().GetMethods ().FirstOrDefault (x => x.Name == methodName && x.GetParameters ().Length <= 1
+				&& x.DeclaringType != typeof (object));
+			if (m == null) {
+				continue;
+			}
+			object[] args = m.GetParameters ().Select (p => arg == null ? p.DefaultValue
+				: Convert.ChangeType (arg, p.ParameterType, CultureInfo.InvariantCulture)).ToArray ();
+			m.Invoke (target, args);
+			Engine.Frame (frameTime);
+			return "";
+		}
+		return "No method " + methodName + " on " + objectName;
+	}
+
+	/// <summary>The scene's name, every active text that says something, and the sounds playing.</summary>
+	public static string show () {
+		var lines = Engine.objects.Where (o => o.activeInHierarchy).Select (o => o.GetComponent<Text> ())
+			.Where (t => t != null && t.text != "").Select (t => t.name + ": " + t.text.Replace ("\n", " ")).ToList ();
+		lines.Insert (0, "scene: " + SceneManager.GetActiveScene ().name);
+		lines.Add ("sounds: " + string.Join (", ", Engine.objects.Select (o => o.GetComponent<AudioSource> ())
+			.Where (a => a != null && a.isPlaying).Select (a => a.name)));
+		return string.Join ("\n", lines);
+	}
+
+	static void Main () {
+		start ();
+		string line;
+		while ((line = Console.ReadLine ()) != null) {
+			Console.WriteLine ("> " + line);
+			try {
+				string shown = execute (line);
+				if (shown != "") {
+					Console.WriteLine (shown);
+				}
+			} catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException || e is InvalidCastException) {
+				Console.WriteLine ("Cannot carry out: " + line);
+			}
+		}
+	}
+}
