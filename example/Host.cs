@@ -68,14 +68,19 @@ public static class Host {
 		return "No method " + methodName + " on " + objectName;
 	}
 
-	/// <summary>The scene's name, every active text that says something, and the sounds playing.</summary>
+	/// <summary>The scene's name, every active text that says something (by its object's path), and the sounds
+	/// playing.</summary>
 	public static string show () {
 		var lines = Engine.objects.Where (o => o.activeInHierarchy).Select (o => o.GetComponent<Text> ())
-			.Where (t => t != null && t.text != "").Select (t => t.name + ": " + t.text.Replace ("\n", " ")).ToList ();
+			.Where (t => t != null && t.text != "").Select (t => path (t.transform) + ": " + t.text.Replace ("\n", " ")).ToList ();
 		lines.Insert (0, "scene: " + SceneManager.GetActiveScene ().name);
 		lines.Add ("sounds: " + string.Join (", ", Engine.objects.Select (o => o.GetComponent<AudioSource> ())
 			.Where (a => a != null && a.isPlaying).Select (a => a.name)));
 		return string.Join ("\n", lines);
+	}
+
+	static string path (Transform t) {
+		return t.parent == null ? t.name : path (t.parent) + "/" + t.name;
 	}
 
 	static void Main () {

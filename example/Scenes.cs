@@ -113,7 +113,7 @@ public static class Scenes {
 		m._tag = tag;
 		m.dollar = dollar;
 		m.slowDown = 2;
-		m.speed = 1;
+		m.speed = 0.5f;
 	}
 
 	static void box (string name, MysteryBox.MysteryType type, float x, float y) {
@@ -193,23 +193,24 @@ public static class Scenes {
 
 		wire (make ("PlayCanvas").AddComponent<PlayCanvasHandler> ());
 
-		item<Rod> ("Gold50", "gold", 50, 2, 0, 1);
-		item<Rod> ("Gold100", "gold", 100, 3, -2, 0);
-		item<Rod> ("Gold250", "gold", 250, 5, 3, -1.5f);
-		item<Rod> ("Gold500", "gold", 500, 7, -4.5f, -3);
-		Rod rock0 = item<Rod> ("Rock0", "rock", 20, 6, 1.5f, 0.5f);
-		Rod rock1 = item<Rod> ("Rock1", "rock", 11, 6, -1.2f, -2);
-		item<Rod> ("Diamond", "diamond", 600, 1, 5, -3.5f);
-		Rod hidden = item<Rod> ("HiddenGold", "gold", 250, 5, 1, -4);
-		hidden.isHiddenItem = true;
-		mouse ("Mouse", "mouse", 50, -6, -1);
-		mouse ("DiamondMouse", "mousediamond", 650, 6, 0);
-		box ("BoxGold", MysteryBox.MysteryType.GOLD, 2.2f, -3.6f);
-		box ("BoxStrength", MysteryBox.MysteryType.STRENGTH, -3.5f, 1);
-		box ("BoxBomb", MysteryBox.MysteryType.BOOMB, 4, 1.5f);
-		box ("BoxBomb2x", MysteryBox.MysteryType.BOOM2X, -7, -4);
-		item<Boom> ("Barrel0", "boom", 10, 2, -2.5f, -4.2f);
-		item<Boom> ("Barrel1", "boom", 10, 2, -1, -4.4f);
+		// Five items 3.5 below the pod, 30 degrees apart, and six further out between them, so each has a
+		// clear line from the claw; the rest lie behind them.
+		item<Rod> ("Gold50", "gold", 50, 2, 0, -0.3f);
+		item<Rod> ("Gold100", "gold", 100, 3, -1.75f, 0.17f);
+		Rod rock0 = item<Rod> ("Rock0", "rock", 20, 6, 1.75f, 0.17f);
+		box ("BoxStrength", MysteryBox.MysteryType.STRENGTH, -3.03f, 1.45f);
+		box ("BoxBomb", MysteryBox.MysteryType.BOOMB, 3.03f, 1.45f);
+		box ("BoxBomb2x", MysteryBox.MysteryType.BOOM2X, -6.28f, 1.52f);
+		box ("BoxGold", MysteryBox.MysteryType.GOLD, 6.28f, 1.52f);
+		mouse ("Mouse", "mouse", 50, -4.6f, -1.4f);
+		mouse ("DiamondMouse", "mousediamond", 650, 4.6f, -1.4f);
+		item<Boom> ("Barrel0", "boom", 10, 2, -1.81f, -3.56f);
+		item<Rod> ("Diamond", "diamond", 600, 1, 1.81f, -3.56f);
+		item<Rod> ("Gold250", "gold", 250, 5, 0, -3.3f);
+		item<Rod> ("Gold500", "gold", 500, 7, 3.75f, -3.3f);
+		item<Rod> ("HiddenGold", "gold", 250, 5, -3.5f, -2.86f).isHiddenItem = true;
+		item<Boom> ("Barrel1", "boom", 10, 2, -3.2f, -4.3f);
+		Rod rock1 = item<Rod> ("Rock1", "rock", 11, 6, -0.6f, -4.5f);
 
 		if (!name.StartsWith ("Level")) {
 			ChallengeSetting setting = make ("ChallengeSetting").AddComponent<ChallengeSetting> ();

@@ -22,6 +22,7 @@ public class TitleCanvasHandler : MonoBehaviour {
 		updateUIRuby ();
 		giftButton.SetActive (Config.isRateGiftAvailable ());
 		GUISound.instance.playBgMusic ();
+		DailyRewards.instance.onClaimPrize += (int day) => updateUIRuby ();
 		MyGamePlayService.auth ();
 	}
 
