@@ -34,12 +34,12 @@ public class MenuTests : GameTest {
 		Assert.Equal ("10", text ("txtDollar"));
 		Assert.False (find ("bomb").activeSelf);
 		Assert.Equal (1, Config.getItemQuantityBomb ());
-		run ("wait 1", "click rock_boost ClickMe", "click ShopCanvas ClickBuy");
+		run ("click rock_boost ClickMe", "click ShopCanvas ClickBuy");
 		Assert.True (playing ("catchedRock"));
 		Assert.Equal (10, Config.getCurrentDollar ());
 		Assert.True (find ("rock_boost").activeSelf);
 
-		run ("click ShopCanvas ClickNextLevel", "wait 3.2", "wait 1");
+		run ("click ShopCanvas ClickNextLevel", "wait 4.2");
 		Assert.Equal ("Level2", UnityEngine.SceneManagement.SceneManager.GetActiveScene ().name);
 		Assert.Equal ("74", text ("txtTimer"));
 		Assert.True (GameManager.instance.isSuperStrong);
@@ -105,7 +105,7 @@ public class MenuTests : GameTest {
 		Assert.Contains ("txtReward: You got 5 rubies", run ("show"));
 		Assert.StartsWith ("Return in 23:59:", text ("txtTimeDue"));
 		Assert.Single (LocalNotification.scheduled);
-		Assert.StartsWith ("Daily Gift: DAILY REWARDS in ", LocalNotification.scheduled[0]);
+		Assert.Equal ("Daily Gift: DAILY REWARDS in 24 hours", LocalNotification.scheduled[0]);
 		run ("click DailyRewardsPanel OnClaimClick");
 		Assert.Equal (5, Config.getRuby ());
 

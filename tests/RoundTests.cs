@@ -242,8 +242,8 @@ public class RoundTests : GameTest {
 
 	[Fact]
 	public void battleShowsItsScoreCannotPauseAndEndsWithTheResult () {
-		Config.setGameMode (Config.MODE_BATTLE);
-		Host.start ("Battle1");
+		Host.start ();
+		run ("click TitleCanvas ClickPlayBattle", "wait 0.1");
 		Assert.True (find ("closeButton").activeSelf);
 		Assert.False (find ("pauseButton").activeSelf);
 		Assert.True (find ("BattleGUIStart").activeSelf);
@@ -260,7 +260,15 @@ public class RoundTests : GameTest {
 	}
 
 	[Fact]
-	public void hiddenItemBlinksUntilCaught () {
+	public void hostSaysWhatItCannotCarryOut () {
+		Host.start ();
+		Assert.Equal ("No object named Nothing", run ("click Nothing ClickMe"));
+		Assert.Equal ("No method ClickNothing on TitleCanvas", run ("click TitleCanvas ClickNothing"));
+		Assert.StartsWith ("scene: Title\n", run ("show"));
+	}
+
+	[Fact]
+	public void hiddenItemFadesOutAndBackIn () {
 		startRound ();
 		SpriteRenderer sprite = find ("HiddenGold").GetComponent<SpriteRenderer> ();
 		run ("wait 1.5");

@@ -143,11 +143,6 @@ namespace UnityEngine
 				transform.replaceWith (new RectTransform ());
 			}
 		}
-
-		public static GameObject Find (string name)
-		{
-			return Engine._objects.FirstOrDefault (o => o.name == name && o.activeInHierarchy && !o._destroyed);
-		}
 	}
 
 	public class Component : Object

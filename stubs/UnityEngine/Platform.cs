@@ -16,7 +16,7 @@ namespace UnityEngine
 		public static float timeScale = 1;
 	}
 
-	public enum KeyCode { None, Space, Escape, Return }
+	public enum KeyCode { None, Space, Escape }
 
 	public static class Input
 	{
@@ -78,9 +78,9 @@ namespace UnityEngine
 		}
 	}
 
-	public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android, LinuxPlayer, LinuxEditor, BlackBerryPlayer }
+	public enum RuntimePlatform { OSXEditor, WindowsEditor, IPhonePlayer, Android, LinuxPlayer, BlackBerryPlayer }
 
-	public enum SystemLanguage { Arabic, Chinese, ChineseSimplified, ChineseTraditional, English, French, German, Hungarian, Indonesian, Italian, Japanese, Korean, Polish, Portuguese, Russian, Spanish, Thai, Turkish, Vietnamese, Unknown }
+	public enum SystemLanguage { Arabic, Chinese, ChineseSimplified, ChineseTraditional, English, French, German, Hungarian, Indonesian, Korean, Polish, Portuguese, Russian, Spanish, Thai, Turkish, Vietnamese, Unknown }
 
 	public static class Application
 	{
@@ -127,8 +127,6 @@ namespace UnityEngine
 		public static void DeleteKey (string key) { _values.Remove (key); }
 
 		public static void DeleteAll () { _values.Clear (); }
-
-		public static void Save () { }
 	}
 
 	public static class Debug
