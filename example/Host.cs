@@ -18,6 +18,16 @@ public static class Host {
 		Engine.Frame (frameTime);
 	}
 
+	/// <summary>Runs the frame of a key or a click; when it loads a scene (each scene has its own camera), one
+	/// more frame starts the new scene before the next command, as the player would first see it.</summary>
+	static void step () {
+		Camera camera = Camera.main;
+		Engine.Frame (frameTime);
+		if (Camera.main != camera) {
+			Engine.Frame (frameTime);
+		}
+	}
+
 	public static void wait (float seconds) {
 		for (float t = 0; t < seconds - frameTime / 2; t += frameTime) {
 			Engine.Frame (frameTime);
@@ -36,7 +46,7 @@ public static class Host {
 			return "";
 		case "key":
 			Input.PressKey (Enum.Parse<KeyCode> (words[1], true));
-			Engine.Frame (frameTime);
+			step ();
 			return "";
 		case "click":
 			return click (words[1], words[2], words.Length > 3 ? words[3] : null);
@@ -62,7 +72,7 @@ public static class Host {
 			object[] args = m.GetParameters ().Select (p => arg == null ? p.DefaultValue
 				: Convert.ChangeType (arg, p.ParameterType, CultureInfo.InvariantCulture)).ToArray ();
 			m.Invoke (target, args);
-			Engine.Frame (frameTime);
+			step ();
 			return "";
 		}
 		return "No method " + methodName + " on " + objectName;

@@ -1,11 +1,11 @@
 // Stand-in for the LeanTween plug-in: moves, scales and fades that wait their delay, reach their end
-// value after their time on scaled time, then call their completion. Easing is kept but not drawn.
+// value after their time on scaled time, then call their completion.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
-public enum LeanTweenType { notUsed, linear, easeInQuad, easeOutQuad, easeSpring }
+public enum LeanTweenType { easeInQuad, easeOutQuad, easeSpring }
 
 public class LTDescr
 {
@@ -16,11 +16,10 @@ public class LTDescr
 	internal float time, delay, elapsed;
 	internal bool started;
 	internal Action onComplete;
-	internal LeanTweenType ease;
 
+	/// <summary>Nothing is drawn here, so every tween runs straight.</summary>
 	public LTDescr setEase (LeanTweenType type)
 	{
-		ease = type;
 		return this;
 	}
 

@@ -42,6 +42,7 @@ public class MenuTests : GameTest {
 		run ("click ShopCanvas ClickNextLevel", "wait 4.2");
 		Assert.Equal ("Level2", UnityEngine.SceneManagement.SceneManager.GetActiveScene ().name);
 		Assert.Equal ("74", text ("txtTimer"));
+		Assert.Equal ("750", text ("txtTarget"));
 		Assert.True (GameManager.instance.isSuperStrong);
 		shootAt ("Gold50");
 		Assert.Equal (85, GameManager.instance.getCurrentDollar ());
