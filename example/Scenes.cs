@@ -1,6 +1,5 @@
 // Builds the game's scenes as the editor's scene files would: objects, components and the fields the
 // editor sets. Prefabs are inactive objects that the game instantiates.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -29,8 +28,8 @@ public static class Scenes {
 		return go;
 	}
 
-	static T add<T> (string name, Transform parent = null, bool active = true) where T : Component, new() {
-		return make (name, parent, 0, 0, active).AddComponent<T> ();
+	static T add<T> (string name, Transform parent = null) where T : Component, new() {
+		return make (name, parent).AddComponent<T> ();
 	}
 
 	/// <summary>
@@ -79,9 +78,7 @@ public static class Scenes {
 		panel.txtReward = add<Text> ("txtReward", panel.panelReward.transform);
 		wire (panel);
 
-		GiftBoxHandler gift = make ("GiftBox", null, 0, 0, false).AddComponent<GiftBoxHandler> ();
-		wire (gift);
-		add<Text> ("giftText", gift.giftObject.transform).text = "+30";
+		wire (make ("GiftBox", null, 0, 0, false).AddComponent<GiftBoxHandler> ());
 	}
 
 	static void buildShop () {

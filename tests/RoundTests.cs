@@ -252,8 +252,9 @@ public class RoundTests : GameTest {
 		Assert.Equal ("100", text ("txtMyDollar"));
 		run ("click PlayCanvas ClickPause");
 		Assert.False (find ("PausedPanel").activeSelf);
-		run ("wait 45");
-		Assert.True (find ("BattleGUIEnd").activeSelf);
+		waitUntil (() => find ("BattleGUIEnd").activeSelf);
+		run ("wait 0.5");
+		Assert.True (find ("BattleGUIEnd").transform.position.y > 150);
 		Assert.Equal ("LEVEL FAIL!", text ("txtStatus"));
 		Assert.Equal ("$ 100", text ("txtScore"));
 		Assert.NotEqual ("", PlayerPrefs.GetString ("record_Battle1"));
