@@ -11,7 +11,6 @@ using Xunit;
 public abstract class GameTest {
 	protected GameTest () {
 		Engine.Reset ();
-		Time.timeScale = 1;
 		Screen.width = 1280;
 		Screen.height = 720;
 		Config.resetItemEffect ();

@@ -442,12 +442,9 @@ namespace UnityEngine
 
 		static void destroyNow (Object obj)
 		{
+			// The game destroys only whole objects; one already destroyed is left as it is.
 			GameObject go = obj as GameObject;
 			if (go == null) {
-				if (obj is Component c && !c._destroyed) {
-					c._destroyed = true;
-					c._gameObject._components.Remove (c);
-				}
 				return;
 			}
 			foreach (Transform child in go.transform._children.ToList ()) {
