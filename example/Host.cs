@@ -63,6 +63,10 @@ public static class Host {
 		if (go == null) {
 			return "No object named " + objectName;
 		}
+		Button button = go.GetComponent<Button> ();
+		if (button != null && !button.interactable) {
+			return "Button " + objectName + " is disabled";
+		}
 		foreach (object target in new object[] { go }.Concat (go.GetComponents ())) {
 			MethodInfo m = target.GetType ().GetMethods ().FirstOrDefault (x => x.Name == methodName && x.GetParameters ().Length <= 1
 				&& x.DeclaringType != typeof (object));
@@ -78,22 +82,43 @@ public static class Host {
 		return "No method " + methodName + " on " + objectName;
 	}
 
-	/// <summary>The scene's name, every active text that says something (by its object's path), and the sounds
-	/// playing.</summary>
+	/// <summary>The scene's name, every active text that says something (by its object's path), what the field
+	/// draws (sprites, faded ones with their alpha, the rope's ends and the claw's angle), and the sounds playing.</summary>
 	public static string show () {
-		var lines = Engine.objects.Where (o => o.activeInHierarchy).Select (o => o.GetComponent<Text> ())
+		var active = Engine.objects.Where (o => o.activeInHierarchy).ToList ();
+		var lines = active.Select (o => o.GetComponent<Text> ())
 			.Where (t => t != null && t.text != "").Select (t => path (t.transform) + ": " + t.text.Replace ("\n", " ")).ToList ();
 		lines.Insert (0, "scene: " + SceneManager.GetActiveScene ().name);
+		lines.AddRange (active.Select (o => o.GetComponent<SpriteRenderer> ()).Where (s => s != null)
+			.Select (s => path (s.transform) + " at " + point (s.transform.position) + (s.color.a < 1 ? " alpha " + number (s.color.a) : "")));
+		lines.AddRange (active.Select (o => o.GetComponent<LineRenderer> ()).Where (r => r != null)
+			.Select (r => path (r.transform) + " from " + point (r.positions[0]) + " to " + point (r.positions[1])));
+		if (Pod.instance != null) {
+			lines.Add ("claw angle: " + number (Pod.instance.getAngle ()));
+		}
 		lines.Add ("sounds: " + string.Join (", ", Engine.objects.Select (o => o.GetComponent<AudioSource> ())
 			.Where (a => a != null && a.isPlaying).Select (a => a.name)));
 		return string.Join ("\n", lines);
+	}
+
+	static string number (float v) {
+		return ((float)Math.Round (v, 2) + 0f).ToString ("0.00", CultureInfo.InvariantCulture);
+	}
+
+	static string point (Vector3 v) {
+		return number (v.x) + "," + number (v.y);
 	}
 
 	static string path (Transform t) {
 		return t.parent == null ? t.name : path (t.parent) + "/" + t.name;
 	}
 
-	static void Main () {
+	/// <summary>An optional width and height on the command line set the screen's size.</summary>
+	static void Main (string[] args) {
+		if (args.Length >= 2) {
+			Screen.width = int.Parse (args[0]);
+			Screen.height = int.Parse (args[1]);
+		}
 		start ();
 		string line;
 		while ((line = Console.ReadLine ()) != null) {

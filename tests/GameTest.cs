@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using GooglePlayGames;
 using UnityEngine;
@@ -7,9 +8,17 @@ using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-/// <summary>Each test starts the game afresh through the console host and its scene builders.</summary>
+/// <summary>Each test starts the game afresh, with saved values in a file of its own, through the console host
+/// and its scene builders.</summary>
 public abstract class GameTest {
+	static readonly string prefsFile = Path.Combine (Path.GetTempPath (), "game-tests-" + Environment.ProcessId + ".json");
+
+	static GameTest () {
+		Environment.SetEnvironmentVariable ("PLAYERPREFS_FILE", prefsFile);
+	}
+
 	protected GameTest () {
+		File.Delete (prefsFile);
 		Engine.Reset ();
 		Screen.width = 1280;
 		Screen.height = 720;

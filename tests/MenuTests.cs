@@ -53,6 +53,7 @@ public class MenuTests : GameTest {
 		signIn ();
 		startRound ();
 		run ("click GameManager showFreeRubyPanel", "click free_facebook_share ClickAction");
+		Assert.Equal ("Button free_facebook_share is disabled", run ("click free_facebook_share ClickAction"));
 		Assert.Equal (10, Config.getRuby ());
 		Assert.Equal ("10", GameManager.instance.txtRuby.text);
 		Assert.Equal ("Thank you! You got 10 rubies", text ("txtStatus"));
@@ -107,6 +108,10 @@ public class MenuTests : GameTest {
 		Assert.StartsWith ("Return in 23:59:", text ("txtTimeDue"));
 		Assert.Single (LocalNotification.scheduled);
 		Assert.Equal ("Daily Gift: DAILY REWARDS in 24 hours", LocalNotification.scheduled[0]);
+		Engine.Reset ();
+		Host.start ("Title");
+		Assert.StartsWith ("Return in 23:59:", text ("txtTimeDue"));
+		Assert.Equal ("5", text ("txtRuby"));
 		run ("click DailyRewardsPanel OnClaimClick");
 		Assert.Equal (5, Config.getRuby ());
 

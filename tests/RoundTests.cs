@@ -204,9 +204,10 @@ public class RoundTests : GameTest {
 		run ("click GameManager showBuyMoreRuby 0", "click GameManager continueAfterBuyMoreRuby", "wait 0.1");
 		Assert.Equal (0, Config.getRuby ());
 		Assert.Equal ("", text ("txtTimer"));
+		GameManager manager = GameManager.instance;
 		run ("click GameManager showBuyMoreRuby 0", "click GameManager continueAfterBuyMoreRuby");
 		Assert.Equal ("0", text ("txtRuby"));
-		Assert.Equal ("txtTargetGUIGoal", find ("txtTargetGUIGoal").name);
+		Assert.Same (manager, GameManager.instance);
 	}
 
 	[Fact]
@@ -271,11 +272,10 @@ public class RoundTests : GameTest {
 	[Fact]
 	public void hiddenItemFadesOutAndBackIn () {
 		startRound ();
-		SpriteRenderer sprite = find ("HiddenGold").GetComponent<SpriteRenderer> ();
 		run ("wait 1.5");
-		Assert.Equal (0, sprite.color.a);
+		Assert.Contains ("\nHiddenGold at -3.50,-2.86 alpha 0.00\n", run ("show"));
 		run ("wait 2");
-		Assert.Equal (1, sprite.color.a);
+		Assert.Contains ("\nHiddenGold at -3.50,-2.86\n", run ("show"));
 	}
 
 	[Fact]

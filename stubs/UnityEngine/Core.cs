@@ -317,7 +317,7 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Forgets every object, timer and saved value, for a fresh start.</summary>
+		/// <summary>Forgets every object and timer, and reads the saved values again, as a new run would.</summary>
 		public static void Reset ()
 		{
 			foreach (GameObject go in _objects.ToList ()) {
@@ -331,7 +331,7 @@ namespace UnityEngine
 			SceneManagement.SceneManager._pending = null;
 			Time.time = Time.unscaledTime = 0;
 			Time.timeScale = 1;
-			PlayerPrefs.DeleteAll ();
+			PlayerPrefs.forget ();
 		}
 
 		internal static List<GameObject> active ()

@@ -1,9 +1,11 @@
 // Stand-in for the Unity engine's player services: time, input, screen, camera, platform facts, saved
-// preferences (kept in memory) and the log.
+// preferences (kept in a file from run to run) and the log.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Text.Json;
 
 namespace UnityEngine
 {
@@ -104,29 +106,64 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>Kept in a JSON file (ints as numbers, strings as strings) in the user's application-data
+	/// folder, or where the environment variable PLAYERPREFS_FILE points; read on first use, written after each change.</summary>
 	public static class PlayerPrefs
 	{
-		static Dictionary<string, object> _values = new Dictionary<string, object> ();
+		static Dictionary<string, object> _values;
+
+		static string path {
+			get {
+				return Environment.GetEnvironmentVariable ("PLAYERPREFS_FILE")
+					?? Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.ApplicationData), "MiningGame", "PlayerPrefs.json");
+			}
+		}
+
+		static Dictionary<string, object> values {
+			get {
+				if (_values == null) {
+					_values = new Dictionary<string, object> ();
+					if (File.Exists (path)) {
+						foreach (var p in JsonSerializer.Deserialize<Dictionary<string, JsonElement>> (File.ReadAllText (path))) {
+							_values[p.Key] = p.Value.ValueKind == JsonValueKind.Number ? p.Value.GetInt32 () : p.Value.GetString ();
+						}
+					}
+				}
+				return _values;
+			}
+		}
+
+		static void save ()
+		{
+			Directory.CreateDirectory (Path.GetDirectoryName (Path.GetFullPath (path)));
+			File.WriteAllText (path, JsonSerializer.Serialize (values));
+		}
+
+		/// <summary>Forgets what was read, so that the next use reads the file again, as a new run would.</summary>
+		internal static void forget ()
+		{
+			_values = null;
+		}
 
 		public static int GetInt (string key, int defaultValue = 0)
 		{
-			return _values.TryGetValue (key, out object v) && v is int i ? i : defaultValue;
+			return values.TryGetValue (key, out object v) && v is int i ? i : defaultValue;
 		}
 
-		public static void SetInt (string key, int value) { _values[key] = value; }
+		public static void SetInt (string key, int value) { values[key] = value; save (); }
 
 		public static string GetString (string key, string defaultValue = "")
 		{
-			return _values.TryGetValue (key, out object v) && v is string s ? s : defaultValue;
+			return values.TryGetValue (key, out object v) && v is string s ? s : defaultValue;
 		}
 
-		public static void SetString (string key, string value) { _values[key] = value; }
+		public static void SetString (string key, string value) { values[key] = value; save (); }
 
-		public static bool HasKey (string key) { return _values.ContainsKey (key); }
+		public static bool HasKey (string key) { return values.ContainsKey (key); }
 
-		public static void DeleteKey (string key) { _values.Remove (key); }
+		public static void DeleteKey (string key) { values.Remove (key); save (); }
 
-		public static void DeleteAll () { _values.Clear (); }
+		public static void DeleteAll () { values.Clear (); save (); }
 	}
 
 	public static class Debug
