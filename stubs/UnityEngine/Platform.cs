@@ -115,7 +115,7 @@ namespace UnityEngine
 		static string path {
 			get {
 				return Environment.GetEnvironmentVariable ("PLAYERPREFS_FILE")
-					?? Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.ApplicationData), "MiningGame", "PlayerPrefs.json");
+					?? Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create), "MiningGame", "PlayerPrefs.json");
 			}
 		}
 
