@@ -101,6 +101,7 @@ public static class Host {
 		return string.Join ("\n", lines);
 	}
 
+	/// <summary>Two decimals; rounding first keeps a small negative value from printing as -0.00.</summary>
 	static string number (float v) {
 		return ((float)Math.Round (v, 2) + 0f).ToString ("0.00", CultureInfo.InvariantCulture);
 	}

@@ -111,20 +111,16 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		static Dictionary<string, object> _values;
-
-		static string path {
-			get {
-				return Environment.GetEnvironmentVariable ("PLAYERPREFS_FILE")
-					?? Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create), "MiningGame", "PlayerPrefs.json");
-			}
-		}
+		static string _path;
 
 		static Dictionary<string, object> values {
 			get {
 				if (_values == null) {
 					_values = new Dictionary<string, object> ();
-					if (File.Exists (path)) {
-						foreach (var p in JsonSerializer.Deserialize<Dictionary<string, JsonElement>> (File.ReadAllText (path))) {
+					_path = Environment.GetEnvironmentVariable ("PLAYERPREFS_FILE")
+						?? Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create), "MiningGame", "PlayerPrefs.json");
+					if (File.Exists (_path)) {
+						foreach (var p in JsonSerializer.Deserialize<Dictionary<string, JsonElement>> (File.ReadAllText (_path))) {
 							_values[p.Key] = p.Value.ValueKind == JsonValueKind.Number ? p.Value.GetInt32 () : p.Value.GetString ();
 						}
 					}
@@ -135,8 +131,8 @@ namespace UnityEngine
 
 		static void save ()
 		{
-			Directory.CreateDirectory (Path.GetDirectoryName (Path.GetFullPath (path)));
-			File.WriteAllText (path, JsonSerializer.Serialize (values));
+			Directory.CreateDirectory (Path.GetDirectoryName (Path.GetFullPath (_path)));
+			File.WriteAllText (_path, JsonSerializer.Serialize (_values));
 		}
 
 		/// <summary>Forgets what was read, so that the next use reads the file again, as a new run would.</summary>
