@@ -509,10 +509,14 @@ public class GameManager : MonoBehaviour {
 
 			if (win) {
 				txtEndGameStatus.text = Lang.instance.getText("you_won");
-				GoogleAnalyticsV4.getInstance ().LogScreen ("Classic Win " + Config.getCurrentLevel ().ToString ());
+				if (GoogleAnalyticsV4.getInstance () != null) {
+					GoogleAnalyticsV4.getInstance ().LogScreen ("Classic Win " + Config.getCurrentLevel ().ToString ());
+				}
 			} else {
 				txtEndGameStatus.text = Lang.instance.getText("game_over");
-				GoogleAnalyticsV4.getInstance ().LogScreen ("Classic Lose " + Config.getCurrentLevel ().ToString ());
+				if (GoogleAnalyticsV4.getInstance () != null) {
+					GoogleAnalyticsV4.getInstance ().LogScreen ("Classic Lose " + Config.getCurrentLevel ().ToString ());
+				}
 			}
 
 			txtEndGameStatus.gameObject.SetActive (true);

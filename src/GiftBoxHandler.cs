@@ -47,6 +47,7 @@ public class GiftBoxHandler : MonoBehaviour
 
 		// The reward is granted half a second after the store page is opened, whether or not a
 		// rating was actually left.
+		CancelInvoke ("_add30RubyAndCloseGiftBox");
 		Invoke ("_add30RubyAndCloseGiftBox", 0.5f);
 
 		// Recorded immediately, before the delayed reward runs, so the rated flag is set even if

@@ -24,9 +24,7 @@ public class LangHu : LangStore
 		words.Add("1000_rubies","1000 rubint");
 		words.Add("free_ruby","Ingyen rubint");
 		words.Add("restore_purchase","VÁSÁRLÁS VISSZÁLLÍTÁSA");
-		// The text of a value can disagree with the number in its key. Only the key is used for
-		// lookup, so the displayed text is whatever is written here.
-		words.Add("share_for_10_rubies","Oszd meg a játékot 100 rubintért");
+		words.Add("share_for_10_rubies","Oszd meg a játékot 10 rubintért");
 		words.Add("like_facebook_10_rubies","Like-old a Facebook oldalunkat 10 rubintért");
 		words.Add("share_googleplus_10_rubies","Ossz meg minket a Google+-on 10 rubintért");
 		words.Add("rate_us_5_stars_10_rubies","Értekelj minket 5 csillaggal 10 rubintért");
@@ -74,9 +72,7 @@ public class LangHu : LangStore
 		words.Add("day_num","Nap {0}");
 		words.Add("you_got_x_coins_rewards","{0} rubintot szerezték");
 		words.Add("close","Bezárás");
-		// {0} is placed directly before "másodpercen", so the caller's value reads as a number of
-		// seconds in this language.
-		words.Add("return_in_x_to_claim","Térj vissza {0} másodpercen belül hogy átvedd a jutalmad");
+		words.Add("return_in_x_to_claim","Térj vissza {0} múlva, hogy átvedd a jutalmad");
 
 		// The account and network messages are the English block shared by all tables.
 		words.Add("sending_information", "Sending information...");

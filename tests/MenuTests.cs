@@ -133,6 +133,8 @@ public class MenuTests : GameTest {
 			run ("click Lang setLanguage vi");
 			Host.start ("Title");
 			Assert.Equal ("CHƠI", text ("label_start"));
+			run ("click Lang setLanguage hu");
+			Assert.Equal ("Oszd meg a játékot 10 rubintért", Lang.instance.getText ("share_for_10_rubies"));
 
 			PlayerPrefs.DeleteAll ();
 			CultureInfo.CurrentUICulture = new CultureInfo ("fr-FR");
