@@ -173,8 +173,7 @@ public class GameManager : MonoBehaviour {
 	private void _calculateRockDestroy(){
 		// Integer division steps the price every ten levels: level 1 costs 5, level 10 costs 7,
 		// and level 25 costs 9 rubies.
-		var val = 5 + 2 * ((int)Config.getCurrentLevel () / 10);
-		_rockDestroyValue = val;
+		_rockDestroyValue = 5 + 2 * (Config.getCurrentLevel () / 10);
 	}
 
 	public int getRockDestroyPrice(){
@@ -253,7 +252,7 @@ public class GameManager : MonoBehaviour {
 				if (Config.isItemBoostRock) {
 					// The float multiply and int cast truncate; the x1.5 boosts below turn 15 into
 					// 22.
-					_tmpDollar = (int)((float)_tmpDollar * 2);
+					_tmpDollar = (int)(_tmpDollar * 2f);
 				}
 				addDollar (_tmpDollar);
 				// The 0.5 s delay lets destroyed objects actually disappear, so the null cleanup
@@ -287,7 +286,7 @@ public class GameManager : MonoBehaviour {
 
 			if (_tmpDollar > 0) {
 				if (Config.isItemBoostGold) {
-					_tmpDollar = (int)((float)_tmpDollar * 1.5f);
+					_tmpDollar = (int)(_tmpDollar * 1.5f);
 				}
 				addDollar (_tmpDollar);
 				Invoke ("checkRodEmpty", 0.5f);
@@ -318,7 +317,7 @@ public class GameManager : MonoBehaviour {
 
 			if (_tmpDollar > 0) {
 				if (Config.isItemBoostDiamond) {
-					_tmpDollar = (int)((float)_tmpDollar * 1.5f);
+					_tmpDollar = (int)(_tmpDollar * 1.5f);
 				}
 				addDollar (_tmpDollar);
 				Invoke ("checkRodEmpty", 0.5f);

@@ -72,7 +72,7 @@ public class Mouse : Rod
     public override void setCatched()
     {
         // Zeroing velocity before the flag stops physics drift while the hook pulls it.
-        base.GetComponent<Rigidbody2D>().velocity = Vector3.zero;
+        GetComponent<Rigidbody2D>().velocity = Vector3.zero;
         _isCatched = true;
     }
 

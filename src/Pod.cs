@@ -225,7 +225,7 @@ public class Pod : MonoBehaviour
 
         } else if(col.tag == "mysterybox"){
             _rod.gameObject.transform.position = goldPoint1.position + new Vector3(0, 0, 1);
-            if((int)col.GetComponent<MysteryBox>().boxType == 0 && _itemDollar >= 500)
+            if(col.GetComponent<MysteryBox>().boxType == MysteryBox.MysteryType.GOLD && _itemDollar >= 500)
             {
                 PlaySound.instance.playCatchedDiamond();
             }else{
@@ -286,9 +286,9 @@ public class Pod : MonoBehaviour
                     if (_flagRod) {
                         _slowDown = 0.0f;
                         _flagRod = false;
-                        // Mystery box type 0 pays its dollar value; the other types grant a bonus
+                        // A gold mystery box pays its dollar value; the other types grant a bonus
                         // instead of money.
-                        if (_rod != null && _rod.tag == "mysterybox" && (int)_rod.GetComponent<MysteryBox>().boxType != 0) {
+                        if (_rod != null && _rod.tag == "mysterybox" && _rod.GetComponent<MysteryBox>().boxType != MysteryBox.MysteryType.GOLD) {
 
                             MysteryBox.MysteryType mtype = _rod.GetComponent<MysteryBox>().boxType;
                             switch (mtype) {
