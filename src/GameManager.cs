@@ -602,12 +602,12 @@ public class GameManager : MonoBehaviour {
 		Config.addItemQuantityBomb (num);
 		UpdateUIItemBomb ();
 
-		_showBomIcon (num);
+		_showBombIcon (num);
 
 		PlaySound.instance.playCatchedDiamond();
 	}
 
-	private void _showBomIcon(int num = 1){
+	private void _showBombIcon(int num = 1){
 		if (num == 1) {
 			bombIcon1.SetActive (true);
 		} else {

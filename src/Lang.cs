@@ -6,7 +6,7 @@ public class Lang : MonoBehaviour
 {
 
 	private LangStore _langProvider;
-	private LangStore _langProvider2;
+	private LangStore _fallbackLangProvider;
 	/// <summary>
 	/// Holds the active code; the stored preference is read separately via currentLanguageCode.
 	/// </summary>
@@ -200,9 +200,9 @@ public class Lang : MonoBehaviour
 		_langProvider.initLang ();
 
 		// English fallback is built once and kept across language switches.
-		if (_langProvider2 == null) {
-			_langProvider2 = new LangEn ();
-			_langProvider2.initLang ();
+		if (_fallbackLangProvider == null) {
+			_fallbackLangProvider = new LangEn ();
+			_fallbackLangProvider.initLang ();
 		}
 	}
 
@@ -217,8 +217,8 @@ public class Lang : MonoBehaviour
 		if (_langProvider.words.ContainsKey (key)) {
 			return _langProvider.words [key];
 		}
-		if (_langProvider2.words.ContainsKey (key)) {
-			return _langProvider2.words [key];
+		if (_fallbackLangProvider.words.ContainsKey (key)) {
+			return _fallbackLangProvider.words [key];
 		}
 		return "Unknown";
 	}
