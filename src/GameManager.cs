@@ -1,5 +1,3 @@
-//Scripts/Controllers/GameManager.cs
-
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,6 +1,5 @@
 /// <summary>
-/// Korean table. The constructor declares no base call, so the parameterless base constructor still
-/// runs implicitly, the same as the other tables' explicit ": base ()".
+/// Korean table, holding the same keys as the other language tables.
 /// </summary>
 public class LangKr : LangStore
 {
@@ -9,7 +8,7 @@ public LangKr()  {
 }
 
 /// <summary>
-/// Adds the same key set as the other tables. The uneven indentation has no effect on behaviour.
+/// Adds the same key set as the other tables.
 /// </summary>
 public override void initLang()
 {
